@@ -722,7 +722,7 @@ namespace barcodesample
             // 
             // easeWinControl1
             // 
-            this.easeWinControl1.SymbologyID = SoltaLor.Symbology.DATAMATRIX;
+            this.easeWinControl1.SymbologyID = SoltaLor.Symbology.DataMatix;
             this.easeWinControl1.BarHeight = 1000;
             this.easeWinControl1.DataMatrixModuleSize = ((byte)(23));
             this.easeWinControl1.LeftMargin = 200;
@@ -915,15 +915,15 @@ namespace barcodesample
             {
                 // These case numbers follow the order of the items in comboBox_Symbology. If items
                 // are added or reordered there, this switch must change with them. A value of -1,
-                // meaning no item was picked, falls back to CODE39.
+                // meaning no item was picked, falls back to Code39.
                 case 0:
-                    barcodeType = SoltaLor.Symbology.CODE39;
+                    barcodeType = SoltaLor.Symbology.Code39;
                     break;
                 case 1:
-                    barcodeType = SoltaLor.Symbology.CODE39EXTENSION;
+                    barcodeType = SoltaLor.Symbology.Code39ASCII;
                     break;
                 case 2:
-                    barcodeType = SoltaLor.Symbology.CODE93;
+                    barcodeType = SoltaLor.Symbology.Code93;
                     break;
                 case 3:
                     barcodeType = SoltaLor.Symbology.UPCA;
@@ -938,41 +938,41 @@ namespace barcodesample
                     barcodeType = SoltaLor.Symbology.UPCE;
                     break;
                 case 7:
-                    barcodeType = SoltaLor.Symbology.BOOKLAND;
+                    barcodeType = SoltaLor.Symbology.BookLand;
                     break;
                 case 8:
-                    barcodeType = SoltaLor.Symbology.CODE128;
+                    barcodeType = SoltaLor.Symbology.Code128;
                     break;
                 case 9:
-                    barcodeType = SoltaLor.Symbology.GS128;
+                    barcodeType = SoltaLor.Symbology.UCC128;
                     break;
                 case 10:
-                    barcodeType = SoltaLor.Symbology.INTERLEAVED2OF5;
+                    barcodeType = SoltaLor.Symbology.Code25;
                     break;
 
                 case 11:
-                    barcodeType = SoltaLor.Symbology.MATRIX2OF5;
+                    barcodeType = SoltaLor.Symbology.I25;
                     break;
                 case 12:
-                    barcodeType = SoltaLor.Symbology.CODE11;
+                    barcodeType = SoltaLor.Symbology.Code11;
                     break;
                 case 13:
-                    barcodeType = SoltaLor.Symbology.CODABAR;
+                    barcodeType = SoltaLor.Symbology.Codabar;
                     break;
                 case 14:
-                    barcodeType = SoltaLor.Symbology.MSI_PLESSEY;
+                    barcodeType = SoltaLor.Symbology.MSI;
                     break;
                 case 15:
-                    barcodeType = SoltaLor.Symbology.POSTNET;
+                    barcodeType = SoltaLor.Symbology.Postnet;
                     break;
                 case 16:
                     barcodeType = SoltaLor.Symbology.PDF417;
                     break;
                 case 17:
-                    barcodeType = SoltaLor.Symbology.DATAMATRIX;
+                    barcodeType = SoltaLor.Symbology.DataMatix;
                     break;
                 default:
-                    barcodeType = SoltaLor.Symbology.CODE39;
+                    barcodeType = SoltaLor.Symbology.Code39;
                     break;
             }
 
