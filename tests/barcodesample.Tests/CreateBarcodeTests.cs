@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using Xunit;
 using ZXing;
 
@@ -7,6 +9,10 @@ namespace barcodesample.Tests
     public class CreateBarcodeTests
     {
         [Theory]
+        [InlineData("Code 39", "CODE 39", BarcodeFormat.CODE_39, "CODE 39R")]
+        [InlineData("Code 39 FULL ASCII", "Ascii", BarcodeFormat.CODE_39, "AsciiZ")]
+        [InlineData("INTERLEAVED 2 OF 5", "1234567", BarcodeFormat.ITF, "12345670")]
+        [InlineData("CODABAR", "40156", BarcodeFormat.CODABAR, "401560")]
         [InlineData("Code 93", "CODE-93 $/+%", BarcodeFormat.CODE_93, "CODE-93 $/+%")]
         [InlineData("CODE 128", "Code 128!", BarcodeFormat.CODE_128, "Code 128!")]
         [InlineData("UCC/EAN 128", "(01)12345678901231", BarcodeFormat.CODE_128, "0112345678901231")]
@@ -59,6 +65,35 @@ namespace barcodesample.Tests
                     Assert.Equal(new Size(750, 468), picture.Size);
                     Assert.Equal(300f, picture.HorizontalResolution);
                     Assert.Equal(new Rectangle(60, 60, 6, 300), DarkBounds(picture, new Rectangle(0, 0, 66, picture.Height)));
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData("2", 6)]
+        [InlineData("3", 9)]
+        public void RatioWidensTheWideElements(string ratio, int wide)
+        {
+            using (Demo demo = new Demo())
+            {
+                demo.Create("comboBox_Symbology", "Code 39", "textBox_Ratio", ratio);
+                using (Bitmap picture = (Bitmap)demo.Control.Picture)
+                {
+                    // The widths of the bars and spaces across the bars' middle, between the margins.
+                    List<int> widths = new List<int> { 1 };
+                    for (int x = 61; x < picture.Width - 60; x++)
+                    {
+                        if (picture.GetPixel(x, 200) == picture.GetPixel(x - 1, 200))
+                        {
+                            widths[widths.Count - 1]++;
+                        }
+                        else
+                        {
+                            widths.Add(1);
+                        }
+                    }
+                    widths.RemoveAt(widths.Count - 1);
+                    Assert.Equal(new[] { 3, wide }, widths.Distinct().OrderBy(w => w));
                 }
             }
         }

@@ -51,6 +51,7 @@ namespace barcodesample.Tests
             // ZXing's Data Matrix detector looks for the symbol around the image's centre; with
             // no comment the symbol is read as the image's only dark part.
             reader.Options.PureBarcode = true;
+            reader.Options.UseCode39ExtendedMode = true;
             Result result = reader.Decode((Bitmap)image);
             return result == null ? null : result.Text;
         }

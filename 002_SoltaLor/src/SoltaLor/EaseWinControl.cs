@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using BriraLio.Encoder;
 using ZXing;
 using ZXing.Common;
 using ZXing.Datamatrix;
@@ -137,7 +138,10 @@ namespace SoltaLor
                 throw new ArgumentException("There is no text to encode");
             }
             string shown = data, check = "";
-            bool[] modules;
+            // ZXing's modules, each one narrow bar wide, or the project's own encoders' elements,
+            // narrow 0 and wide 1, bars and spaces in turn from a bar.
+            bool[] modules = null;
+            string elements = null;
             switch (symbologyID)
             {
                 case Symbology.PDF417:
@@ -189,17 +193,67 @@ namespace SoltaLor
                     check = CheckDigit(shown);
                     modules = new EAN13Writer().encode(shown + check);
                     break;
-                default:
-                    throw new ArgumentException(symbologyID + " is not encoded yet");
+                case Symbology.Code39:
+                    elements = Code39.Encode(data, addCheckDigit, out check);
+                    break;
+                case Symbology.Code39ASCII:
+                    elements = Code39ASCII.Encode(data, addCheckDigit, out check);
+                    break;
+                case Symbology.Code25:
+                    elements = Code25.Encode(data, addCheckDigit, out check);
+                    break;
+                case Symbology.I25:
+                    elements = I25.Encode(data, addCheckDigit, out check);
+                    break;
+                case Symbology.Code11:
+                    elements = Code11.Encode(data, addCheckDigit, out check);
+                    break;
+                case Symbology.Codabar:
+                    elements = Codabar.Encode(data, addCheckDigit, out check);
+                    break;
+                case Symbology.MSI:
+                    elements = MSI.Encode(data, addCheckDigit, out check);
+                    break;
+                case Symbology.Postnet:
+                    elements = Postnet.Encode(data, out check);
+                    break;
             }
             int narrow = ElementPixels(narrowBarWidth, dpi), bars = ElementPixels(barHeight, dpi), right = x;
-            foreach (bool dark in modules)
+            if (modules != null)
             {
-                if (dark)
+                foreach (bool dark in modules)
                 {
-                    graphics.FillRectangle(brush, right, y, narrow, bars);
+                    if (dark)
+                    {
+                        graphics.FillRectangle(brush, right, y, narrow, bars);
+                    }
+                    right += narrow;
                 }
-                right += narrow;
+            }
+            else if (symbologyID == Symbology.Postnet)
+            {
+                // Tall bars BarHeight high and short ones two fifths of it, on one base line.
+                int shortBars = ElementPixels(barHeight * 2 / 5, dpi);
+                foreach (char tall in elements)
+                {
+                    int height = tall == '1' ? bars : shortBars;
+                    graphics.FillRectangle(brush, right, y + bars - height, narrow, height);
+                    right += 2 * narrow;
+                }
+                right -= narrow;
+            }
+            else
+            {
+                int wide = Math.Max(1, narrow * ratio);
+                for (int i = 0; i < elements.Length; i++)
+                {
+                    int width = elements[i] == '1' ? wide : narrow;
+                    if (i % 2 == 0)
+                    {
+                        graphics.FillRectangle(brush, right, y, width, bars);
+                    }
+                    right += width;
+                }
             }
             if (showText)
             {
