@@ -826,7 +826,10 @@ namespace barcodesample
         {
 
             System.Drawing.Graphics graphics =ev.Graphics;
-            graphics.DrawImage(easeWinControl1.Picture ,40,100 );
+            System.Drawing.Image picture = easeWinControl1.Picture;
+            // Mono draws DrawImage(image, x, y) one pixel a page unit, so the picture's physical
+            // size, in the page's hundredths of an inch, is given from its resolution.
+            graphics.DrawImage(picture, 40, 100, picture.Width * 100 / picture.HorizontalResolution, picture.Height * 100 / picture.VerticalResolution);
             
             
         }
@@ -877,7 +880,6 @@ namespace barcodesample
                                  data.SetData(DataFormats.Bitmap ,true ,bitmap);
             // Passing true keeps the data on the clipboard after this program exits.
             Clipboard.SetDataObject(data,true);
-            bitmap.Dispose () ;
         }
         private void button_Createbarcode_Click(object sender, System.EventArgs e)
         {

@@ -35,15 +35,17 @@ namespace barcodesample.Tests
             }
         }
 
-        [Fact]
-        public void TextTheSymbologyCannotTakeShowsAMessageInsteadOfTheSymbol()
+        [Theory]
+        [InlineData("EAN 13", "40063813339A", BarcodeFormat.EAN_13)]
+        [InlineData("Code 39", "", BarcodeFormat.CODE_39)]
+        public void TextTheSymbologyCannotTakeShowsAMessageInsteadOfTheSymbol(string symbology, string text, BarcodeFormat format)
         {
             using (Demo demo = new Demo())
             {
-                demo.Create("comboBox_Symbology", "EAN 13", "textBox_Text", "40063813339A");
+                demo.Create("comboBox_Symbology", symbology, "textBox_Text", text);
                 using (Bitmap picture = (Bitmap)demo.Control.Picture)
                 {
-                    Assert.Null(Demo.Decode(picture, BarcodeFormat.EAN_13));
+                    Assert.Null(Demo.Decode(picture, format));
                     // The comment at its margins (0, 0), the message at the symbol's (60, 60) at 300 DPI.
                     Assert.True(DarkPixels(picture, new Rectangle(0, 0, 300, 50)) > 100);
                     Assert.True(DarkPixels(picture, new Rectangle(60, 60, 600, 50)) > 100);
