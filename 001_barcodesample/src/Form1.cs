@@ -810,7 +810,14 @@ namespace barcodesample
                 // The file name is used as typed, so its extension is not matched to the chosen
                 // format. With the default c:\test.jpg and Bmp selected, the file holds BMP data
                 // under a .jpg name.
-                easeWinControl1.Picture.Save(textBox_Path.Text, format);                
+                try
+                {
+                    easeWinControl1.Picture.Save(textBox_Path.Text, format);
+                }
+                catch(Exception ex) 
+                {
+                    MessageBox.Show(ex.Message);
+                }
         }
 
         
@@ -843,6 +850,7 @@ namespace barcodesample
                 // Preview and print share the one printDocument1, so the document name and page
                 // handler set here are the same for both.
                 PrintDocument printDoc = this.printDocument1 ;
+                this.printDocument1.PrintPage-=new PrintPageEventHandler(PrintPageEventHandler);
                 this.printDocument1.PrintPage+=new PrintPageEventHandler(PrintPageEventHandler);      
                 this.printPreviewDialog1.Document=printDoc;
                 printDoc.DocumentName =" BriraLio Barcode Print Test";
@@ -860,6 +868,7 @@ namespace barcodesample
             try
             {
                 PrintDocument printDoc = this.printDocument1 ;
+                this.printDocument1.PrintPage-=new PrintPageEventHandler(PrintPageEventHandler);
                 this.printDocument1.PrintPage+=new PrintPageEventHandler(PrintPageEventHandler);      
                 printDoc.DocumentName =" BriraLio Barcode Print Test";
                 printDoc.Print();
@@ -989,9 +998,9 @@ namespace barcodesample
             try
             {
                 // Every field in this block is parsed from free text. The first Convert or Font
-                // call that throws stops the block, so the settings before it keep their new
-                // values and those after it keep their old ones. The colour, flag, rotation and
-                // comment settings below still run either way.
+                // call that throws stops the block and its message is shown, so the settings
+                // before it keep their new values and those after it keep their old ones. The
+                // colour, flag, rotation and comment settings below still run either way.
                 i = Convert.ToInt32(this.textBox_Fontsize.Text);
                 // The size comes from the Font Size box, so it must parse as a whole number. A
                 // value of 0 or below makes the Font constructor throw, which stops the block
@@ -1018,8 +1027,9 @@ namespace barcodesample
                 this.easeWinControl1.TopCommentLeftMargin = Convert.ToDouble(textBox_Topcommentleftmargin.Text);
                              
             }
-            catch
+            catch(Exception ex) 
             {
+                MessageBox.Show(ex.Message);
             }
             // The typed or selected text is resolved by Color.FromName, so it has to be a colour
             // name that .NET knows, such as the default Black.

@@ -35,6 +35,17 @@ namespace barcodesample.Tests
             }
         }
 
+        [Fact]
+        public void Industrial2Of5IsNotTakenForInterleaved()
+        {
+            using (Demo demo = new Demo())
+            {
+                // ZXing reads no Industrial 2 of 5, so the item is checked by what it picks.
+                demo.Create("comboBox_Symbology", "INDUSTRIAL 2 OF 5");
+                Assert.Equal(SoltaLor.Symbology.Code25, demo.Control.SymbologyID);
+            }
+        }
+
         [Theory]
         [InlineData("EAN 13", "40063813339A", BarcodeFormat.EAN_13)]
         [InlineData("Code 39", "", BarcodeFormat.CODE_39)]

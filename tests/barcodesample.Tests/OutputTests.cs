@@ -47,6 +47,31 @@ namespace barcodesample.Tests
         }
 
         [Fact]
+        public void SaveToAFolderThatIsNotThereShowsAMessageAndTheDemoGoesOn()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "barcode.png");
+            using (Demo demo = new Demo())
+            {
+                demo.Create("comboBox_Symbology", "CODE 128", "textBox_Path", path);
+                Form message = null;
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 1000 };
+                timer.Tick += delegate
+                {
+                    timer.Stop();
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        message = form == demo.Form ? message : form;
+                    }
+                    message?.Close();
+                };
+                timer.Start();
+                demo.Get<Button>("button_save").PerformClick();
+                Assert.NotNull(message);
+                Assert.False(File.Exists(path));
+            }
+        }
+
+        [Fact]
         public void PrintDrawsThePictureAtItsPhysicalSizeAt40And100()
         {
             using (Demo demo = new Demo())
