@@ -832,11 +832,10 @@ namespace barcodesample
         private void PrintPageEventHandler(object obj, System.Drawing.Printing.PrintPageEventArgs ev)
         {
 
-            System.Drawing.Graphics graphics =ev.Graphics;
             System.Drawing.Image picture = easeWinControl1.Picture;
             // Mono draws DrawImage(image, x, y) one pixel a page unit, so the picture's physical
             // size, in the page's hundredths of an inch, is given from its resolution.
-            graphics.DrawImage(picture, 40, 100, picture.Width * 100 / picture.HorizontalResolution, picture.Height * 100 / picture.VerticalResolution);
+            ev.Graphics.DrawImage(picture, 40, 100, picture.Width * 100 / picture.HorizontalResolution, picture.Height * 100 / picture.VerticalResolution);
             
             
         }
@@ -849,11 +848,10 @@ namespace barcodesample
             {
                 // Preview and print share the one printDocument1, so the document name and page
                 // handler set here are the same for both.
-                PrintDocument printDoc = this.printDocument1 ;
                 this.printDocument1.PrintPage-=new PrintPageEventHandler(PrintPageEventHandler);
                 this.printDocument1.PrintPage+=new PrintPageEventHandler(PrintPageEventHandler);      
-                this.printPreviewDialog1.Document=printDoc;
-                printDoc.DocumentName =" BriraLio Barcode Print Test";
+                this.printPreviewDialog1.Document=this.printDocument1;
+                this.printDocument1.DocumentName =" BriraLio Barcode Print Test";
                 printPreviewDialog1.ShowDialog();
             }
             catch(Exception ex) 
@@ -867,11 +865,10 @@ namespace barcodesample
         {
             try
             {
-                PrintDocument printDoc = this.printDocument1 ;
                 this.printDocument1.PrintPage-=new PrintPageEventHandler(PrintPageEventHandler);
                 this.printDocument1.PrintPage+=new PrintPageEventHandler(PrintPageEventHandler);      
-                printDoc.DocumentName =" BriraLio Barcode Print Test";
-                printDoc.Print();
+                this.printDocument1.DocumentName =" BriraLio Barcode Print Test";
+                this.printDocument1.Print();
             }
             catch(Exception ex) 
             {
@@ -883,16 +880,14 @@ namespace barcodesample
         {
             DataObject data= new DataObject();	
             // Copy barcode to clipboard.
-            System.Drawing.Bitmap bitmap = (System.Drawing.Bitmap) easeWinControl1.Picture ;
                                  // Passing true for autoConvert lets programs that paste ask for
                                  // the bitmap in other compatible formats.
-                                 data.SetData(DataFormats.Bitmap ,true ,bitmap);
+                                 data.SetData(DataFormats.Bitmap ,true ,easeWinControl1.Picture);
             // Passing true keeps the data on the clipboard after this program exits.
             Clipboard.SetDataObject(data,true);
         }
         private void button_Createbarcode_Click(object sender, System.EventArgs e)
         {
-            int i = 10;
 
 
             SoltaLor.Symbology barcodeType;
@@ -1001,11 +996,10 @@ namespace barcodesample
                 // call that throws stops the block and its message is shown, so the settings
                 // before it keep their new values and those after it keep their old ones. The
                 // colour, flag, rotation and comment settings below still run either way.
-                i = Convert.ToInt32(this.textBox_Fontsize.Text);
                 // The size comes from the Font Size box, so it must parse as a whole number. A
                 // value of 0 or below makes the Font constructor throw, which stops the block
                 // here.
-                this.easeWinControl1.Font = new System.Drawing.Font(this.comboBox_Fontname.Text, i);
+                this.easeWinControl1.Font = new System.Drawing.Font(this.comboBox_Fontname.Text, Convert.ToInt32(this.textBox_Fontsize.Text));
                 this.easeWinControl1.Ratio = Convert.ToInt32(this.textBox_Ratio.Text);
                
 
