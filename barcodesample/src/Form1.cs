@@ -18,7 +18,7 @@ namespace barcodesample
 		private System.Windows.Forms.Button button_save;
 		private System.Windows.Forms.Button button_printpreview;
 		private System.Windows.Forms.Button button_print;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button button_copytoclipboard;
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.Button button_Createbarcode;
 		private System.Windows.Forms.Label label_Symbology;
@@ -29,17 +29,17 @@ namespace barcodesample
 		private System.Windows.Forms.Label label_Narrowbarwidth;
 		private System.Windows.Forms.Label label_Forecolor;
 		private System.Windows.Forms.Label label_Fontname;
-		private System.Windows.Forms.Label label9;
-		private System.Windows.Forms.Label label10;
+		private System.Windows.Forms.Label label_Fontsize;
+		private System.Windows.Forms.Label label_Topcomment;
 		private System.Windows.Forms.Label label_Topcommentleftmargin;
 		private System.Windows.Forms.Label label_Topcommenttopmargin;
 		private System.Windows.Forms.Label label_Barratio;
 		private System.Windows.Forms.Label label_Bartopmargin;
 		private System.Windows.Forms.Label label_Barleftmargin;
-		private System.Windows.Forms.Label label5;
+		private System.Windows.Forms.Label label_Textmargin;
 		private System.Windows.Forms.Label Label_Showhrtext;
-		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.Label label_Addcheckditittotext;
+		private System.Windows.Forms.Label label_Addcheckdigit;
+		private System.Windows.Forms.Label label_Addcheckdigittotext;
 		private System.Windows.Forms.Label label_Rotation;
 		private System.Windows.Forms.ComboBox comboBox_Format;
 		private System.Windows.Forms.ComboBox comboBox_Symbology;
@@ -113,7 +113,7 @@ namespace barcodesample
             this.button_print = new System.Windows.Forms.Button();
             this.printPreviewDialog1 = new System.Windows.Forms.PrintPreviewDialog();
             this.printDocument1 = new System.Drawing.Printing.PrintDocument();
-            this.button1 = new System.Windows.Forms.Button();
+            this.button_copytoclipboard = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.textBox_Resolution = new System.Windows.Forms.TextBox();
             this.label_Resolution = new System.Windows.Forms.Label();
@@ -140,17 +140,17 @@ namespace barcodesample
             this.comboBox_Showtext = new System.Windows.Forms.ComboBox();
             this.comboBox_Symbology = new System.Windows.Forms.ComboBox();
             this.label_Rotation = new System.Windows.Forms.Label();
-            this.label_Addcheckditittotext = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.label_Addcheckdigittotext = new System.Windows.Forms.Label();
+            this.label_Addcheckdigit = new System.Windows.Forms.Label();
             this.Label_Showhrtext = new System.Windows.Forms.Label();
-            this.label5 = new System.Windows.Forms.Label();
+            this.label_Textmargin = new System.Windows.Forms.Label();
             this.label_Barleftmargin = new System.Windows.Forms.Label();
             this.label_Bartopmargin = new System.Windows.Forms.Label();
             this.label_Barratio = new System.Windows.Forms.Label();
             this.label_Topcommenttopmargin = new System.Windows.Forms.Label();
             this.label_Topcommentleftmargin = new System.Windows.Forms.Label();
-            this.label10 = new System.Windows.Forms.Label();
-            this.label9 = new System.Windows.Forms.Label();
+            this.label_Topcomment = new System.Windows.Forms.Label();
+            this.label_Fontsize = new System.Windows.Forms.Label();
             this.label_Fontname = new System.Windows.Forms.Label();
             this.label_Forecolor = new System.Windows.Forms.Label();
             this.label_Narrowbarwidth = new System.Windows.Forms.Label();
@@ -205,14 +205,14 @@ namespace barcodesample
             this.printPreviewDialog1.Name = "printPreviewDialog1";
             this.printPreviewDialog1.Visible = false;
             // 
-            // button1
+            // button_copytoclipboard
             // 
-            this.button1.Location = new System.Drawing.Point(896, 257);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(192, 34);
-            this.button1.TabIndex = 5;
-            this.button1.Text = "Copy to Clipboard";
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.button_copytoclipboard.Location = new System.Drawing.Point(896, 257);
+            this.button_copytoclipboard.Name = "button_copytoclipboard";
+            this.button_copytoclipboard.Size = new System.Drawing.Size(192, 34);
+            this.button_copytoclipboard.TabIndex = 5;
+            this.button_copytoclipboard.Text = "Copy to Clipboard";
+            this.button_copytoclipboard.Click += new System.EventHandler(this.button_copytoclipboard_Click);
             // 
             // groupBox1
             // 
@@ -242,17 +242,17 @@ namespace barcodesample
             this.groupBox1.Controls.Add(this.comboBox_Showtext);
             this.groupBox1.Controls.Add(this.comboBox_Symbology);
             this.groupBox1.Controls.Add(this.label_Rotation);
-            this.groupBox1.Controls.Add(this.label_Addcheckditittotext);
-            this.groupBox1.Controls.Add(this.label1);
+            this.groupBox1.Controls.Add(this.label_Addcheckdigittotext);
+            this.groupBox1.Controls.Add(this.label_Addcheckdigit);
             this.groupBox1.Controls.Add(this.Label_Showhrtext);
-            this.groupBox1.Controls.Add(this.label5);
+            this.groupBox1.Controls.Add(this.label_Textmargin);
             this.groupBox1.Controls.Add(this.label_Barleftmargin);
             this.groupBox1.Controls.Add(this.label_Bartopmargin);
             this.groupBox1.Controls.Add(this.label_Barratio);
             this.groupBox1.Controls.Add(this.label_Topcommenttopmargin);
             this.groupBox1.Controls.Add(this.label_Topcommentleftmargin);
-            this.groupBox1.Controls.Add(this.label10);
-            this.groupBox1.Controls.Add(this.label9);
+            this.groupBox1.Controls.Add(this.label_Topcomment);
+            this.groupBox1.Controls.Add(this.label_Fontsize);
             this.groupBox1.Controls.Add(this.label_Fontname);
             this.groupBox1.Controls.Add(this.label_Forecolor);
             this.groupBox1.Controls.Add(this.label_Narrowbarwidth);
@@ -522,21 +522,21 @@ namespace barcodesample
             this.label_Rotation.TabIndex = 20;
             this.label_Rotation.Text = "Rotation";
             // 
-            // label_Addcheckditittotext
+            // label_Addcheckdigittotext
             // 
-            this.label_Addcheckditittotext.Location = new System.Drawing.Point(563, 386);
-            this.label_Addcheckditittotext.Name = "label_Addcheckditittotext";
-            this.label_Addcheckditittotext.Size = new System.Drawing.Size(256, 23);
-            this.label_Addcheckditittotext.TabIndex = 19;
-            this.label_Addcheckditittotext.Text = "Add Check Digit To HR Text";
+            this.label_Addcheckdigittotext.Location = new System.Drawing.Point(563, 386);
+            this.label_Addcheckdigittotext.Name = "label_Addcheckdigittotext";
+            this.label_Addcheckdigittotext.Size = new System.Drawing.Size(256, 23);
+            this.label_Addcheckdigittotext.TabIndex = 19;
+            this.label_Addcheckdigittotext.Text = "Add Check Digit To HR Text";
             // 
-            // label1
+            // label_Addcheckdigit
             // 
-            this.label1.Location = new System.Drawing.Point(563, 339);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(160, 23);
-            this.label1.TabIndex = 18;
-            this.label1.Text = "Add Check Digit";
+            this.label_Addcheckdigit.Location = new System.Drawing.Point(563, 339);
+            this.label_Addcheckdigit.Name = "label_Addcheckdigit";
+            this.label_Addcheckdigit.Size = new System.Drawing.Size(160, 23);
+            this.label_Addcheckdigit.TabIndex = 18;
+            this.label_Addcheckdigit.Text = "Add Check Digit";
             // 
             // Label_Showhrtext
             // 
@@ -546,13 +546,13 @@ namespace barcodesample
             this.Label_Showhrtext.TabIndex = 17;
             this.Label_Showhrtext.Text = "Show HR Text";
             // 
-            // label5
+            // label_Textmargin
             // 
-            this.label5.Location = new System.Drawing.Point(563, 246);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(205, 23);
-            this.label5.TabIndex = 16;
-            this.label5.Text = "HR Text Margin";
+            this.label_Textmargin.Location = new System.Drawing.Point(563, 246);
+            this.label_Textmargin.Name = "label_Textmargin";
+            this.label_Textmargin.Size = new System.Drawing.Size(205, 23);
+            this.label_Textmargin.TabIndex = 16;
+            this.label_Textmargin.Text = "HR Text Margin";
             // 
             // label_Barleftmargin
             // 
@@ -594,21 +594,21 @@ namespace barcodesample
             this.label_Topcommentleftmargin.TabIndex = 11;
             this.label_Topcommentleftmargin.Text = "Topcomment Left Margin";
             // 
-            // label10
+            // label_Topcomment
             // 
-            this.label10.Location = new System.Drawing.Point(565, 35);
-            this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(160, 23);
-            this.label10.TabIndex = 10;
-            this.label10.Text = "Top Comment";
+            this.label_Topcomment.Location = new System.Drawing.Point(565, 35);
+            this.label_Topcomment.Name = "label_Topcomment";
+            this.label_Topcomment.Size = new System.Drawing.Size(160, 23);
+            this.label_Topcomment.TabIndex = 10;
+            this.label_Topcomment.Text = "Top Comment";
             // 
-            // label9
+            // label_Fontsize
             // 
-            this.label9.Location = new System.Drawing.Point(13, 425);
-            this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(160, 24);
-            this.label9.TabIndex = 9;
-            this.label9.Text = "Font Size";
+            this.label_Fontsize.Location = new System.Drawing.Point(13, 425);
+            this.label_Fontsize.Name = "label_Fontsize";
+            this.label_Fontsize.Size = new System.Drawing.Size(160, 24);
+            this.label_Fontsize.TabIndex = 9;
+            this.label_Fontsize.Text = "Font Size";
             // 
             // label_Fontname
             // 
@@ -749,7 +749,7 @@ namespace barcodesample
             this.Controls.Add(this.comboBox_Format);
             this.Controls.Add(this.textBox_Path);
             this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.button_copytoclipboard);
             this.Controls.Add(this.button_print);
             this.Controls.Add(this.button_printpreview);
             this.Controls.Add(this.button_save);
@@ -771,7 +771,7 @@ namespace barcodesample
 		static void Main() 
 		{
 			// Main is marked [STAThread], which Windows Forms and the clipboard calls in
-			// button1_Click rely on.
+			// button_copytoclipboard_Click rely on.
 			Application.Run(new Form1());
 		}
 
@@ -876,7 +876,7 @@ namespace barcodesample
             }
         }
 
-        private void button1_Click(object sender, System.EventArgs e)
+        private void button_copytoclipboard_Click(object sender, System.EventArgs e)
         {
             DataObject data= new DataObject();	
             // Copy barcode to clipboard.

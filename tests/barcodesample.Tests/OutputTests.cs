@@ -133,7 +133,7 @@ namespace barcodesample.Tests
             using (Demo demo = new Demo())
             {
                 demo.Create("comboBox_Symbology", "CODE 128");
-                demo.Get<Button>("button1").PerformClick();
+                demo.Get<Button>("button_copytoclipboard").PerformClick();
                 // Mono serialises the Bitmap only when xclip asks for it, while the form's
                 // messages are handled; it offers it after a moment of them.
                 HandleMessages(null);
